@@ -17,6 +17,15 @@ namespace RadGridView_WPF_AR_1
         public MainWindow()
         {
             InitializeComponent();
+            this.clubsGrid.ItemsSource = new List<Player>
+            {
+                new Player { Name = "Anders Berg", Position = Position.GK },
+                new Player { Name = "Jan Kowal", Position = Position.DF },
+                new Player { Name = "Luis Ortega", Position = Position.DF },
+                new Player { Name = "Marco Bellini", Position = Position.MF },
+                new Player { Name = "Pierre Dubois", Position = Position.MF },
+                new Player { Name = "Tom Reid", Position = Position.FW }
+            };
         }
 
         /// <summary>
