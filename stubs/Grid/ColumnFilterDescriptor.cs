@@ -6,8 +6,8 @@ using Telerik.Windows.Data;
 namespace Telerik.Windows.Controls
 {
     /// <summary>
-    /// A column's filter: a row passes while the column is inactive, or when its value is one of the
-    /// distinct values (where there are any) and holds for both field filters.
+    /// A column's filter: a row passes when its value is one of the distinct values (where there are
+    /// any) and holds for both field filters, so every row passes an inactive column.
     /// </summary>
     public class ColumnFilterDescriptor
     {
@@ -52,10 +52,9 @@ namespace Telerik.Windows.Controls
 
         internal bool Passes(object value)
         {
-            return !this.IsActive
-                || ((!this.DistinctFilter.DistinctValues.Any() || this.DistinctFilter.DistinctValues.Contains(value))
-                    && this.FieldFilter.Filter1.Holds(value)
-                    && this.FieldFilter.Filter2.Holds(value));
+            return (!this.DistinctFilter.DistinctValues.Any() || this.DistinctFilter.DistinctValues.Contains(value))
+                && this.FieldFilter.Filter1.Holds(value)
+                && this.FieldFilter.Filter2.Holds(value);
         }
     }
 
