@@ -80,6 +80,9 @@ namespace RadGridView_WPF_AR_1
             {
                 // Single throws if no column, or more than one, has the saved UniqueName.
                 var column = this.clubsGrid.Columns.OfType<GridViewDataColumn>().Single(c => c.UniqueName == filterSetting.ColumnUniqueName);
+                // The column's current filter is cleared first, so the saved distinct values replace
+                // the selected ones instead of being added to them.
+                column.ClearFilters();
                 // Holding this descriptor's notifications keeps distinct values and both field
                 // filters applying as one change.
                 column.ColumnFilterDescriptor.SuspendNotifications();
